@@ -115,6 +115,15 @@ namespace AxTVPoll
     }
 
     /// <summary>
+    /// Coclass interface for the module, so that a caller creates the server with
+    /// <c>new clsPollingModule()</c>.
+    /// </summary>
+    [ComImport, Guid("678AB32D-25E5-4934-8AA7-4299BB3EF989"), CoClass(typeof(clsPollingModuleClass))]
+    public interface clsPollingModule : _clsPollingModule, __clsPollingModule_Event
+    {
+    }
+
+    /// <summary>
     /// Receives ArchiveData from the COM event source and forwards it to the managed delegate.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
@@ -162,6 +171,15 @@ namespace AxTVPoll
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
         void ArchiveData();
+    }
+
+    /// <summary>
+    /// Managed face of the ArchiveData events; the runtime hands add and remove to the provider.
+    /// </summary>
+    [ComEventInterface(typeof(__clsPollingModule), typeof(__clsPollingModule_EventProvider)), ComVisible(false)]
+    public interface __clsPollingModule_Event
+    {
+        event __clsPollingModule_ArchiveDataEventHandler ArchiveData;
     }
 
     /// <summary>

@@ -82,6 +82,12 @@ namespace AxTVPoll
 			}
 		}
 
+		event __clsPollingModule_ArchiveDataEventHandler __clsPollingModule_Event.ArchiveData
+		{
+			add { this.add_ArchiveData(value); }
+			remove { this.remove_ArchiveData(value); }
+		}
+
 		System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		System.Collections.ArrayList m_aEventSinkHelpers;
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;

@@ -15,7 +15,7 @@ namespace AxTVPoll
         /// Subscribing hooks this event to the COM connection point, and the server raises it
         /// through the sink helper.
         /// </summary>
-        public event __clsPollingModule_ArchiveDataEventHandler ArchiveData;
+        public virtual extern event __clsPollingModule_ArchiveDataEventHandler ArchiveData;
 
         /// <summary>
         /// Each extern method forwards to the COM object by DispId, and those ids must match the
