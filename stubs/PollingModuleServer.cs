@@ -64,22 +64,12 @@ namespace AxTVPoll.Stubs
 
         public bool SetTimeOnDataTerminal(short ClockNumber, DateTime DateTimeToSet)
         {
-            if (!this.IsAttached(ClockNumber, nameof(SetTimeOnDataTerminal)))
-            {
-                return false;
-            }
-            this.clocks[ClockNumber] = DateTimeToSet;
-            return true;
+            return this.SetClock(ClockNumber, DateTimeToSet, nameof(SetTimeOnDataTerminal));
         }
 
         public bool EraseTimeClock(short ClockNumber)
         {
-            if (!this.IsAttached(ClockNumber, nameof(EraseTimeClock)))
-            {
-                return false;
-            }
-            this.clocks[ClockNumber] = null;
-            return true;
+            return this.SetClock(ClockNumber, null, nameof(EraseTimeClock));
         }
 
         public bool Test()
@@ -144,6 +134,16 @@ namespace AxTVPoll.Stubs
                 AppendLine(this.ErrorLogPath, $"{call}: clock {clockNumber} is not attached");
             }
             return attached;
+        }
+
+        private bool SetClock(short clockNumber, DateTime? time, string call)
+        {
+            if (!this.IsAttached(clockNumber, call))
+            {
+                return false;
+            }
+            this.clocks[clockNumber] = time;
+            return true;
         }
 
         private static void AppendLine(string path, string line)
