@@ -9,9 +9,9 @@ namespace AxTVPoll
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ipoint = null;
-			Guid guid = new Guid(0x15e48dd6, 0xe665, 0x429f, 0x90, 0x75, 0x66, 0xc8, 0x18, 0x0d, 0x39, 0xc5);
+			Guid guid = typeof(__clsPollingModule).GUID;
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ipoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ipoint;
+			this.m_ConnectionPoint = ipoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
