@@ -26,13 +26,10 @@ namespace AxTVPoll
 					// removal cleared it.
 					this.Init();
 				}
-				__clsPollingModule_SinkHelper obj_SinkHelper;
-				int num = default(int);
-				obj_SinkHelper = new __clsPollingModule_SinkHelper();
+				__clsPollingModule_SinkHelper obj_SinkHelper = new __clsPollingModule_SinkHelper();
 				// The cookie from Advise is the only handle Unadvise accepts, so each listener
 				// keeps its own.
-				this.m_ConnectionPoint.Advise(obj_SinkHelper, out num);
-				obj_SinkHelper.m_dwCookie = num;
+				this.m_ConnectionPoint.Advise(obj_SinkHelper, out obj_SinkHelper.m_dwCookie);
 				obj_SinkHelper.m_ArchiveDataDelegate = (__clsPollingModule_ArchiveDataEventHandler)Delegate.Combine(obj_SinkHelper.m_ArchiveDataDelegate, handler);
 				this.m_aEventSinkHelpers.Add(obj_SinkHelper);
 			}
@@ -50,17 +47,15 @@ namespace AxTVPoll
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num2 = default(int);
-					__clsPollingModule_SinkHelper obj_SinkHelper;
-					for (num2 = 0; num2 < count; num2 = checked(num2 + 1))
+					for (int index = 0; index < count; index++)
 					{
-						obj_SinkHelper = (__clsPollingModule_SinkHelper)this.m_aEventSinkHelpers[num2];
+						__clsPollingModule_SinkHelper obj_SinkHelper = (__clsPollingModule_SinkHelper)this.m_aEventSinkHelpers[index];
 						// Each listener holds exactly one handler, so handler equality picks it.
 						// The break means only the first match is removed if a handler was added
 						// twice.
 						if (obj_SinkHelper.m_ArchiveDataDelegate != null && obj_SinkHelper.m_ArchiveDataDelegate.Equals(handler))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(num2);
+							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(obj_SinkHelper.m_dwCookie);
 							// count was read before RemoveAt, so 1 here means the list is now
 							// empty. The connection point is then released, and the next add calls
