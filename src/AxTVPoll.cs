@@ -33,7 +33,7 @@ namespace AxTVPoll
         /// caller's variable; callers must pass a variable, not a constant.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1745027072)]
-        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
+        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string value);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
         bool ShowPollingForm([In, MarshalAs(UnmanagedType.BStr)] string strCommandLineArgs);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809351)]
@@ -75,7 +75,7 @@ namespace AxTVPoll
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_ProductName();
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1745027072)]
-        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
+        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string value);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
         bool ShowPollingForm([In, MarshalAs(UnmanagedType.BStr)] string strCommandLineArgs);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809351)]
@@ -101,7 +101,7 @@ namespace AxTVPoll
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_ProductName();
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1745027072)]
-        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
+        void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string value);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
         bool ShowPollingForm([In, MarshalAs(UnmanagedType.BStr)] string strCommandLineArgs);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809351)]

@@ -39,6 +39,6 @@ namespace AxTVPoll
         /// visible to them.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1745027072)]
-        public virtual extern void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
+        public virtual extern void set_ProductName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string value);
     }
 }

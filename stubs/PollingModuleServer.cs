@@ -38,9 +38,9 @@ namespace AxTVPoll.Stubs
             return this.productName;
         }
 
-        public void set_ProductName(ref string p0)
+        public void set_ProductName(ref string value)
         {
-            this.productName = p0;
+            this.productName = value;
         }
 
         public bool ShowPollingForm(string strCommandLineArgs)
