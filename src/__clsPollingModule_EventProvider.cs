@@ -8,10 +8,8 @@ namespace AxTVPoll
 	{
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ipoint = null;
 			Guid guid = typeof(__clsPollingModule).GUID;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ipoint);
-			this.m_ConnectionPoint = ipoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
