@@ -92,6 +92,16 @@ namespace AxTVPoll
 
 		public void Dispose()
 		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (__clsPollingModule_SinkHelper obj_SinkHelper in this.m_aEventSinkHelpers)
+				{
+					this.m_ConnectionPoint.Unadvise(obj_SinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
